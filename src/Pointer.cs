@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using DG.Tweening;
+
+public partial class Pointer : MonoBehaviour {
+	
+	private bool isUp;
+	
+	void Start () {
+		
+		temp = finalPosition;
+		Invoke("ResetPosition", 0.5f);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		// Lerp by deltaTime covers only part of the remaining gap each frame, so the marker eases
+		// toward temp and turns back before arriving.
+		transform.localPosition = Vector3.Lerp(transform.localPosition, temp, Time.deltaTime);
+	}
+	
+	void ResetPosition ()
+	{
+		isUp = !isUp;
+		if (isUp)
+		{
+			temp = initPosition;
+		}
+		else
+		{
+			temp = finalPosition;
+		}
+		// Re-invoking itself keeps the toggle running every half second.
+		Invoke("ResetPosition", 0.5f);
+	}
+}
