@@ -5,6 +5,8 @@ using DG.Tweening;
 public partial class Pointer : MonoBehaviour {
 	
 	private bool isUp;
+	public Vector3 initPosition, finalPosition;
+	private Vector3 temp;
 	
 	void Start () {
 		
