@@ -6,11 +6,11 @@ public partial class Pointer : MonoBehaviour {
 	
 	private bool isUp;
 	public Vector3 initPosition, finalPosition;
-	private Vector3 temp;
+	private Vector3 target;
 	
 	void Start () {
 		
-		temp = finalPosition;
+		target = finalPosition;
 		Invoke("ResetPosition", 0.5f);
 	}
 	
@@ -18,8 +18,8 @@ public partial class Pointer : MonoBehaviour {
 	void Update () {
 		
 		// Lerp by deltaTime covers only part of the remaining gap each frame, so the marker eases
-		// toward temp and turns back before arriving.
-		transform.localPosition = Vector3.Lerp(transform.localPosition, temp, Time.deltaTime);
+		// toward target and turns back before arriving.
+		transform.localPosition = Vector3.Lerp(transform.localPosition, target, Time.deltaTime);
 	}
 	
 	void ResetPosition ()
@@ -27,11 +27,11 @@ public partial class Pointer : MonoBehaviour {
 		isUp = !isUp;
 		if (isUp)
 		{
-			temp = initPosition;
+			target = initPosition;
 		}
 		else
 		{
-			temp = finalPosition;
+			target = finalPosition;
 		}
 		// Re-invoking itself keeps the toggle running every half second.
 		Invoke("ResetPosition", 0.5f);
